@@ -6,7 +6,7 @@ using Xunit;
 // The scene, the test queue and standard error are shared by all tests.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class GunpowderTests
+public partial class GunpowderTests
 {
     readonly specs suite = new specs();
 
