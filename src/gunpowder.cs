@@ -336,10 +336,10 @@ public class specs : gunpowder
             OriginalPositions original = new OriginalPositions();
             original.boxPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(this._.Invoke((object)("box")).getGameObject(), "transform"), "position");
             original.ballPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(this._.Invoke((object)("ball")).getGameObject(), "transform"), "position");
-            this.it.Invoke((object)("moves the objects"), new CompilerGenerated.p(moveObjects));
-            // Because the queue is popped last-first, this check runs on an earlier load than
-            // moveObjects. Every check starts from a reloaded scene regardless of order.
-            this.it.Invoke((object)("resets the objects"), new CompilerGenerated.p(new ResetCheck(original, this).Invoke)); }) );
+            // The queue is popped last-first, so this check is queued before moveObjects and runs
+            // on the load after it: it fails unless that load restored the moved objects.
+            this.it.Invoke((object)("resets the objects"), new CompilerGenerated.p(new ResetCheck(original, this).Invoke));
+            this.it.Invoke((object)("moves the objects"), new CompilerGenerated.p(moveObjects)); }) );
     }
     internal void moveObjects()
     {

@@ -52,4 +52,19 @@ public partial class GunpowderTests
         Assert.Equal(new[] { "Expected 1 not to equal 1", "Expected 1 to equal 3", "Expected True to be falsy", "Expected False to be truthy" }, logged);
         Assert.Equal(0, gunpowder.testsToRun.length);
     }
+
+    [Fact]
+    public void TheBundledResetCheckRunsAfterTheMoveSoASceneThatIsNotReloadedFailsIt()
+    {
+        // Only the first load lays out the scene; the later ones keep what the earlier tests moved.
+        string[] logged = Logged(() => {
+            Program.Load(new specs());
+            for (int load = 0; load < 20 && Application.levelRequested == "test"; load++)
+            {
+                Application.levelRequested = null;
+                new specs().Start();
+            }
+        });
+        Assert.Contains("Expected box to have position (-2.0, 0.0, 0.0) but got (5.0, 5.0, 5.0)", logged);
+    }
 }
