@@ -1,12 +1,12 @@
 // The callable types that the UnityScript compiler made for gunpowder.cs.
 namespace CompilerGenerated
 {
-    public delegate Selector k(object selector);
-    public delegate object l(object name, object func);
-    public delegate Matcher m(object actual);
-    public delegate int n(object name, object func);
-    public delegate Matcher o();
-    public delegate void p();
-    public delegate int q();
-    public delegate object r();
+    public delegate Selector SelectCallable(object selector);
+    public delegate object DescribeCallable(object name, object func);
+    public delegate Matcher ExpectCallable(object actual);
+    public delegate int ItCallable(object name, object func);
+    public delegate Matcher MatcherCallable();
+    public delegate void VoidCallable();
+    public delegate int IntCallable();
+    public delegate object ObjectCallable();
 }

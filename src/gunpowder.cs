@@ -189,18 +189,18 @@ public class gunpowder : UnityEngine.MonoBehaviour
     public static UnityScript.Lang.Array testsToRun = new UnityScript.Lang.Array();
     [System.NonSerialized]
     public static bool testsFinished;
-    public CompilerGenerated.k _;
-    public CompilerGenerated.l describe;
-    public CompilerGenerated.l context;
-    public CompilerGenerated.m expect;
-    public CompilerGenerated.n it;
+    public CompilerGenerated.SelectCallable _;
+    public CompilerGenerated.DescribeCallable describe;
+    public CompilerGenerated.DescribeCallable context;
+    public CompilerGenerated.ExpectCallable expect;
+    public CompilerGenerated.ItCallable it;
     public gunpowder()
     {
-        this._ = new CompilerGenerated.k(this.select);
-        this.describe = new CompilerGenerated.l(this.runDescribe);
-        this.context = new CompilerGenerated.l(this.runContext);
-        this.expect = new CompilerGenerated.m(this.createMatcher);
-        this.it = new CompilerGenerated.n(this.queueTest);
+        this._ = new CompilerGenerated.SelectCallable(this.select);
+        this.describe = new CompilerGenerated.DescribeCallable(this.runDescribe);
+        this.context = new CompilerGenerated.DescribeCallable(this.runContext);
+        this.expect = new CompilerGenerated.ExpectCallable(this.createMatcher);
+        this.it = new CompilerGenerated.ItCallable(this.queueTest);
     }
     public virtual void run()
     {
@@ -287,12 +287,12 @@ public class specs : gunpowder
         System.Object matchingTransform = default(System.Object);
         Vector3 matchingPosition = default(Vector3);
         System.Boolean hiddenEnabled = default(System.Boolean);
-        this.describe.Invoke((object)("gunpowder"), new CompilerGenerated.p(new specs.RootSpecs(otherTransform, otherPosition, shownObject, otherObject, hiddenRenderer, matchingObject, shownRenderer, shownEnabled, hiddenObject, matchingTransform, this, matchingPosition, hiddenEnabled).Invoke));
+        this.describe.Invoke((object)("gunpowder"), new CompilerGenerated.VoidCallable(new specs.RootSpecs(otherTransform, otherPosition, shownObject, otherObject, hiddenRenderer, matchingObject, shownRenderer, shownEnabled, hiddenObject, matchingTransform, this, matchingPosition, hiddenEnabled).Invoke));
     }
     internal void selectorSpecs()
     {
-        this.it.Invoke((object)("can find the game object"), new CompilerGenerated.o(() => this.expect.Invoke((object)(this._.Invoke((object)("box")))).toEqual((object)(UnityEngine.GameObject.Find("box")))));
-        this.describe.Invoke((object)("actions"), new CompilerGenerated.r(() => this.describe.Invoke((object)("moveTo"), new CompilerGenerated.q(() => this.it.Invoke((object)("moves the object to the correct location"), new CompilerGenerated.p(() => {
+        this.it.Invoke((object)("can find the game object"), new CompilerGenerated.MatcherCallable(() => this.expect.Invoke((object)(this._.Invoke((object)("box")))).toEqual((object)(UnityEngine.GameObject.Find("box")))));
+        this.describe.Invoke((object)("actions"), new CompilerGenerated.ObjectCallable(() => this.describe.Invoke((object)("moveTo"), new CompilerGenerated.IntCallable(() => this.it.Invoke((object)("moves the object to the correct location"), new CompilerGenerated.VoidCallable(() => {
             // moveTo takes ints here. They are unboxed to floats, and the position components are
             // compared back with toEqual against the same ints.
             this._.Invoke((object)("ball")).moveTo((object)(0), (object)(3), (object)(2));
@@ -302,19 +302,19 @@ public class specs : gunpowder
     }
     internal int toBeTruthySpecs()
     {
-        return this.it.Invoke((object)("is true"), new CompilerGenerated.p(() => {
+        return this.it.Invoke((object)("is true"), new CompilerGenerated.VoidCallable(() => {
             this.expect.Invoke((object)(true)).toBeTruthy().toPass();
             this.expect.Invoke((object)(false)).toBeTruthy().toFail(); }) );
     }
     internal int toBeFalsySpecs()
     {
-        return this.it.Invoke((object)("is false"), new CompilerGenerated.p(() => {
+        return this.it.Invoke((object)("is false"), new CompilerGenerated.VoidCallable(() => {
             this.expect.Invoke((object)(false)).toBeFalsy().toPass();
             this.expect.Invoke((object)(true)).toBeFalsy().toFail(); }) );
     }
     internal int toEqualSpecs()
     {
-        return this.it.Invoke((object)("equals"), new CompilerGenerated.p(() => {
+        return this.it.Invoke((object)("equals"), new CompilerGenerated.VoidCallable(() => {
             // Boxed ints are compared by value through the runtime equality operator, so 1 equals
             // 1 here even though the two are separate boxes.
             this.expect.Invoke((object)(1)).toEqual((object)(1)).toPass();
@@ -322,14 +322,14 @@ public class specs : gunpowder
     }
     internal int notSpecs()
     {
-        return this.it.Invoke((object)("does not equal"), new CompilerGenerated.p(() => {
+        return this.it.Invoke((object)("does not equal"), new CompilerGenerated.VoidCallable(() => {
             this.expect.Invoke((object)(3)).not().toEqual((object)(1)).toPass();
             this.expect.Invoke((object)(1)).not().toEqual((object)(1)).toFail(); }) );
     }
     [Boo.Lang.DuckTyped()]
     internal object resetSpecs()
     {
-        return this.context.Invoke((object)("a test finishes"), new CompilerGenerated.p(() => {
+        return this.context.Invoke((object)("a test finishes"), new CompilerGenerated.VoidCallable(() => {
             // These positions are captured on the queuing load, which runs before any test has
             // moved anything. The reset test later compares against them in a freshly loaded
             // scene.
@@ -338,8 +338,8 @@ public class specs : gunpowder
             original.ballPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(this._.Invoke((object)("ball")).getGameObject(), "transform"), "position");
             // The queue is popped last-first, so this check is queued before moveObjects and runs
             // on the load after it: it fails unless that load restored the moved objects.
-            this.it.Invoke((object)("resets the objects"), new CompilerGenerated.p(new ResetCheck(original, this).Invoke));
-            this.it.Invoke((object)("moves the objects"), new CompilerGenerated.p(moveObjects)); }) );
+            this.it.Invoke((object)("resets the objects"), new CompilerGenerated.VoidCallable(new ResetCheck(original, this).Invoke));
+            this.it.Invoke((object)("moves the objects"), new CompilerGenerated.VoidCallable(moveObjects)); }) );
     }
     internal void moveObjects()
     {
@@ -433,8 +433,8 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.it.Invoke((object)("has the correct position"), new CompilerGenerated.p(new HasPositionSpec(this.owner, this.matchingObject, this.matchingTransform, this.matchingPosition).Invoke));
-            this.owner.it.Invoke((object)("does not have correct position"), new CompilerGenerated.p(new OtherPositionSpec(this.otherPosition, this.otherObject, this.otherTransform, this.owner).Invoke));
+            this.owner.it.Invoke((object)("has the correct position"), new CompilerGenerated.VoidCallable(new HasPositionSpec(this.owner, this.matchingObject, this.matchingTransform, this.matchingPosition).Invoke));
+            this.owner.it.Invoke((object)("does not have correct position"), new CompilerGenerated.VoidCallable(new OtherPositionSpec(this.otherPosition, this.otherObject, this.otherTransform, this.owner).Invoke));
         }
     }
     [System.Serializable]
@@ -515,8 +515,8 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.it.Invoke((object)("is visible"), new CompilerGenerated.p(new VisibleSpec(this.shownRenderer, this.shownEnabled, this.owner, this.shownObject).Invoke));
-            this.owner.it.Invoke((object)("is not visible"), new CompilerGenerated.p(new HiddenSpec(this.hiddenObject, this.hiddenRenderer, this.hiddenEnabled, this.owner).Invoke));
+            this.owner.it.Invoke((object)("is visible"), new CompilerGenerated.VoidCallable(new VisibleSpec(this.shownRenderer, this.shownEnabled, this.owner, this.shownObject).Invoke));
+            this.owner.it.Invoke((object)("is not visible"), new CompilerGenerated.VoidCallable(new HiddenSpec(this.hiddenObject, this.hiddenRenderer, this.hiddenEnabled, this.owner).Invoke));
         }
     }
     [System.Serializable]
@@ -553,12 +553,12 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.describe.Invoke((object)("toBeTruthy"), new CompilerGenerated.q(this.owner.toBeTruthySpecs));
-            this.owner.describe.Invoke((object)("toBeFalsy"), new CompilerGenerated.q(this.owner.toBeFalsySpecs));
-            this.owner.describe.Invoke((object)("toEqual"), new CompilerGenerated.q(this.owner.toEqualSpecs));
-            this.owner.describe.Invoke((object)("not"), new CompilerGenerated.q(this.owner.notSpecs));
-            this.owner.describe.Invoke((object)("toHavePosition"), new CompilerGenerated.p(new PositionSpecs(this.owner, this.otherTransform, this.matchingObject, this.matchingTransform, this.otherObject, this.matchingPosition, this.otherPosition).Invoke));
-            this.owner.describe.Invoke((object)("toBeVisible"), new CompilerGenerated.p(new VisibilitySpecs(this.shownRenderer, this.hiddenObject, this.shownEnabled, this.hiddenRenderer, this.hiddenEnabled, this.owner, this.shownObject).Invoke));
+            this.owner.describe.Invoke((object)("toBeTruthy"), new CompilerGenerated.IntCallable(this.owner.toBeTruthySpecs));
+            this.owner.describe.Invoke((object)("toBeFalsy"), new CompilerGenerated.IntCallable(this.owner.toBeFalsySpecs));
+            this.owner.describe.Invoke((object)("toEqual"), new CompilerGenerated.IntCallable(this.owner.toEqualSpecs));
+            this.owner.describe.Invoke((object)("not"), new CompilerGenerated.IntCallable(this.owner.notSpecs));
+            this.owner.describe.Invoke((object)("toHavePosition"), new CompilerGenerated.VoidCallable(new PositionSpecs(this.owner, this.otherTransform, this.matchingObject, this.matchingTransform, this.otherObject, this.matchingPosition, this.otherPosition).Invoke));
+            this.owner.describe.Invoke((object)("toBeVisible"), new CompilerGenerated.VoidCallable(new VisibilitySpecs(this.shownRenderer, this.hiddenObject, this.shownEnabled, this.hiddenRenderer, this.hiddenEnabled, this.owner, this.shownObject).Invoke));
         }
     }
     [System.Serializable]
@@ -613,9 +613,9 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.describe.Invoke((object)("selector"), new CompilerGenerated.p(this.owner.selectorSpecs));
-            this.owner.describe.Invoke((object)("matchers"), new CompilerGenerated.p(new MatcherSpecs(this.otherTransform, this.otherPosition, this.shownObject, this.otherObject, this.owner, this.hiddenRenderer, this.hiddenEnabled, this.matchingObject, this.shownRenderer, this.shownEnabled, this.hiddenObject, this.matchingPosition, this.matchingTransform).Invoke));
-            this.owner.describe.Invoke((object)("resetting the scene"), new CompilerGenerated.r(this.owner.resetSpecs));
+            this.owner.describe.Invoke((object)("selector"), new CompilerGenerated.VoidCallable(this.owner.selectorSpecs));
+            this.owner.describe.Invoke((object)("matchers"), new CompilerGenerated.VoidCallable(new MatcherSpecs(this.otherTransform, this.otherPosition, this.shownObject, this.otherObject, this.owner, this.hiddenRenderer, this.hiddenEnabled, this.matchingObject, this.shownRenderer, this.shownEnabled, this.hiddenObject, this.matchingPosition, this.matchingTransform).Invoke));
+            this.owner.describe.Invoke((object)("resetting the scene"), new CompilerGenerated.ObjectCallable(this.owner.resetSpecs));
         }
     }
 }

@@ -14,11 +14,11 @@ public partial class GunpowderTests
 
         public override void run()
         {
-            this.describe.Invoke("runner", new CompilerGenerated.p(() => {
-                this.it.Invoke("first", new CompilerGenerated.p(() => Note("first")));
-                this.context.Invoke("in a context", new CompilerGenerated.p(() => {
-                    this.it.Invoke("second", new CompilerGenerated.p(() => Note("second")));
-                    this.it.Invoke("third", new CompilerGenerated.p(() => Note("third")));
+            this.describe.Invoke("runner", new CompilerGenerated.VoidCallable(() => {
+                this.it.Invoke("first", new CompilerGenerated.VoidCallable(() => Note("first")));
+                this.context.Invoke("in a context", new CompilerGenerated.VoidCallable(() => {
+                    this.it.Invoke("second", new CompilerGenerated.VoidCallable(() => Note("second")));
+                    this.it.Invoke("third", new CompilerGenerated.VoidCallable(() => Note("third")));
                 }));
             }));
         }
