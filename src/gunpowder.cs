@@ -58,8 +58,7 @@ public class Matcher
         // non-empty string fail. The negate flag is not consulted here.
         if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, true))
         {
-            System.Object prefix = "Expected ";
-            Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(this._actual))), (System.Object)(" to be truthy"))));
+            Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", this._actual), " to be truthy"));
             this._failed = true;
         }
         return this;
@@ -70,8 +69,7 @@ public class Matcher
         // not consulted here.
         if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, false))
         {
-            System.Object prefix = "Expected ";
-            Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(this._actual))), (System.Object)(" to be falsy"))));
+            Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", this._actual), " to be falsy"));
             this._failed = true;
         }
         return this;
@@ -82,15 +80,13 @@ public class Matcher
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, expected))
             {
-                System.Object prefix = "Expected ";
-                Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(this._actual))), (System.Object)(" not to equal "))), (System.Object)(expected))));
+                Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", this._actual), " not to equal "), expected));
                 this._failed = true;
             }
         }
         else if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this._actual, expected))
         {
-            System.Object prefix = "Expected ";
-            Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(this._actual))), (System.Object)(" to equal "))), (System.Object)(expected))));
+            Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", this._actual), " to equal "), expected));
             this._failed = true;
         }
         return this;
@@ -112,20 +108,12 @@ public class Matcher
             // specs are exact in float.
             if (UnityEngine.Vector3.Distance((Vector3)position, expected) == 0)
             {
-                System.Object prefix = "Expected ";
-                System.Object objectName = UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name");
-                System.Object text = " not to have position ";
-                System.Object butGot = " but got ";
-                Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(objectName))), (System.Object)(text))), (System.Object)(expected))), (System.Object)(butGot))), (System.Object)(position))));
+                Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name")), " not to have position "), expected), " but got "), position));
             }
         }
         else if (UnityEngine.Vector3.Distance((Vector3)position, expected) != 0)
         {
-            System.Object prefix = "Expected ";
-            System.Object objectName = UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name");
-            System.Object text = " to have position ";
-            System.Object butGot = " but got ";
-            Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(objectName))), (System.Object)(text))), (System.Object)(expected))), (System.Object)(butGot))), (System.Object)(position))));
+            Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name")), " to have position "), expected), " but got "), position));
         }
     }
     /// <summary>
@@ -138,16 +126,12 @@ public class Matcher
         {
             if ((System.Boolean)Boo.Lang.Runtime.RuntimeServices.ToBool(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "renderer"), "enabled")))
             {
-                System.Object prefix = "Expected ";
-                System.Object objectName = UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name");
-                Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(objectName))), (System.Object)(" not to be visible"))));
+                Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name")), " not to be visible"));
             }
         }
         else if (!(System.Boolean)Boo.Lang.Runtime.RuntimeServices.ToBool(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "renderer"), "enabled")))
         {
-            System.Object prefix = "Expected ";
-            System.Object objectName = UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name");
-            Debug.LogError((System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", (System.Object)(prefix), (System.Object)(objectName))), (System.Object)(" to be visible"))));
+            Debug.LogError(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Expected ", UnityScript.Lang.UnityRuntimeServices.GetProperty(this._actual, "name")), " to be visible"));
         }
     }
     /// <summary>
@@ -167,7 +151,7 @@ public class Matcher
     {
         if ((System.Boolean)Boo.Lang.Runtime.RuntimeServices.ToBool(this._failed))
         {
-            Debug.LogError((System.Object)("Expected to pass but failed"));
+            Debug.LogError("Expected to pass but failed");
         }
     }
     /// <summary>
@@ -178,7 +162,7 @@ public class Matcher
     {
         if (!(System.Boolean)Boo.Lang.Runtime.RuntimeServices.ToBool(this._failed))
         {
-            Debug.LogError((System.Object)("Expected to fail but passed"));
+            Debug.LogError("Expected to fail but passed");
         }
     }
 }
