@@ -271,12 +271,12 @@ public class specs : gunpowder
         System.Object matchingTransform = default(System.Object);
         Vector3 matchingPosition = default(Vector3);
         System.Boolean hiddenEnabled = default(System.Boolean);
-        this.describe.Invoke((object)("gunpowder"), new CompilerGenerated.VoidCallable(new specs.RootSpecs(otherTransform, otherPosition, shownObject, otherObject, hiddenRenderer, matchingObject, shownRenderer, shownEnabled, hiddenObject, matchingTransform, this, matchingPosition, hiddenEnabled).Invoke));
+        this.describe.Invoke("gunpowder", new CompilerGenerated.VoidCallable(new specs.RootSpecs(otherTransform, otherPosition, shownObject, otherObject, hiddenRenderer, matchingObject, shownRenderer, shownEnabled, hiddenObject, matchingTransform, this, matchingPosition, hiddenEnabled).Invoke));
     }
     internal void selectorSpecs()
     {
-        this.it.Invoke((object)("can find the game object"), new CompilerGenerated.MatcherCallable(() => this.expect.Invoke((object)(this._.Invoke((object)("box")))).toEqual((object)(UnityEngine.GameObject.Find("box")))));
-        this.describe.Invoke((object)("actions"), new CompilerGenerated.ObjectCallable(() => this.describe.Invoke((object)("moveTo"), new CompilerGenerated.IntCallable(() => this.it.Invoke((object)("moves the object to the correct location"), new CompilerGenerated.VoidCallable(() => {
+        this.it.Invoke("can find the game object", new CompilerGenerated.MatcherCallable(() => this.expect.Invoke(this._.Invoke("box")).toEqual(UnityEngine.GameObject.Find("box"))));
+        this.describe.Invoke("actions", new CompilerGenerated.ObjectCallable(() => this.describe.Invoke("moveTo", new CompilerGenerated.IntCallable(() => this.it.Invoke("moves the object to the correct location", new CompilerGenerated.VoidCallable(() => {
             // moveTo takes ints here. They are unboxed to floats, and the position components are
             // compared back with toEqual against the same ints.
             this._.Invoke((object)("ball")).moveTo((object)(0), (object)(3), (object)(2));
@@ -286,19 +286,19 @@ public class specs : gunpowder
     }
     internal int toBeTruthySpecs()
     {
-        return this.it.Invoke((object)("is true"), new CompilerGenerated.VoidCallable(() => {
+        return this.it.Invoke("is true", new CompilerGenerated.VoidCallable(() => {
             this.expect.Invoke((object)(true)).toBeTruthy().toPass();
             this.expect.Invoke((object)(false)).toBeTruthy().toFail(); }) );
     }
     internal int toBeFalsySpecs()
     {
-        return this.it.Invoke((object)("is false"), new CompilerGenerated.VoidCallable(() => {
+        return this.it.Invoke("is false", new CompilerGenerated.VoidCallable(() => {
             this.expect.Invoke((object)(false)).toBeFalsy().toPass();
             this.expect.Invoke((object)(true)).toBeFalsy().toFail(); }) );
     }
     internal int toEqualSpecs()
     {
-        return this.it.Invoke((object)("equals"), new CompilerGenerated.VoidCallable(() => {
+        return this.it.Invoke("equals", new CompilerGenerated.VoidCallable(() => {
             // Boxed ints are compared by value through the runtime equality operator, so 1 equals
             // 1 here even though the two are separate boxes.
             this.expect.Invoke((object)(1)).toEqual((object)(1)).toPass();
@@ -306,14 +306,14 @@ public class specs : gunpowder
     }
     internal int notSpecs()
     {
-        return this.it.Invoke((object)("does not equal"), new CompilerGenerated.VoidCallable(() => {
+        return this.it.Invoke("does not equal", new CompilerGenerated.VoidCallable(() => {
             this.expect.Invoke((object)(3)).not().toEqual((object)(1)).toPass();
             this.expect.Invoke((object)(1)).not().toEqual((object)(1)).toFail(); }) );
     }
     [Boo.Lang.DuckTyped()]
     internal object resetSpecs()
     {
-        return this.context.Invoke((object)("a test finishes"), new CompilerGenerated.VoidCallable(() => {
+        return this.context.Invoke("a test finishes", new CompilerGenerated.VoidCallable(() => {
             // These positions are captured on the queuing load, which runs before any test has
             // moved anything. The reset test later compares against them in a freshly loaded
             // scene.
@@ -322,8 +322,8 @@ public class specs : gunpowder
             original.ballPosition = UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(this._.Invoke((object)("ball")).getGameObject(), "transform"), "position");
             // The queue is popped last-first, so this check is queued before moveObjects and runs
             // on the load after it: it fails unless that load restored the moved objects.
-            this.it.Invoke((object)("resets the objects"), new CompilerGenerated.VoidCallable(new ResetCheck(original, this).Invoke));
-            this.it.Invoke((object)("moves the objects"), new CompilerGenerated.VoidCallable(moveObjects)); }) );
+            this.it.Invoke("resets the objects", new CompilerGenerated.VoidCallable(new ResetCheck(original, this).Invoke));
+            this.it.Invoke("moves the objects", new CompilerGenerated.VoidCallable(moveObjects)); }) );
     }
     internal void moveObjects()
     {
@@ -417,8 +417,8 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.it.Invoke((object)("has the correct position"), new CompilerGenerated.VoidCallable(new HasPositionSpec(this.owner, this.matchingObject, this.matchingTransform, this.matchingPosition).Invoke));
-            this.owner.it.Invoke((object)("does not have correct position"), new CompilerGenerated.VoidCallable(new OtherPositionSpec(this.otherPosition, this.otherObject, this.otherTransform, this.owner).Invoke));
+            this.owner.it.Invoke("has the correct position", new CompilerGenerated.VoidCallable(new HasPositionSpec(this.owner, this.matchingObject, this.matchingTransform, this.matchingPosition).Invoke));
+            this.owner.it.Invoke("does not have correct position", new CompilerGenerated.VoidCallable(new OtherPositionSpec(this.otherPosition, this.otherObject, this.otherTransform, this.owner).Invoke));
         }
     }
     [System.Serializable]
@@ -499,8 +499,8 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.it.Invoke((object)("is visible"), new CompilerGenerated.VoidCallable(new VisibleSpec(this.shownRenderer, this.shownEnabled, this.owner, this.shownObject).Invoke));
-            this.owner.it.Invoke((object)("is not visible"), new CompilerGenerated.VoidCallable(new HiddenSpec(this.hiddenObject, this.hiddenRenderer, this.hiddenEnabled, this.owner).Invoke));
+            this.owner.it.Invoke("is visible", new CompilerGenerated.VoidCallable(new VisibleSpec(this.shownRenderer, this.shownEnabled, this.owner, this.shownObject).Invoke));
+            this.owner.it.Invoke("is not visible", new CompilerGenerated.VoidCallable(new HiddenSpec(this.hiddenObject, this.hiddenRenderer, this.hiddenEnabled, this.owner).Invoke));
         }
     }
     [System.Serializable]
@@ -537,12 +537,12 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.describe.Invoke((object)("toBeTruthy"), new CompilerGenerated.IntCallable(this.owner.toBeTruthySpecs));
-            this.owner.describe.Invoke((object)("toBeFalsy"), new CompilerGenerated.IntCallable(this.owner.toBeFalsySpecs));
-            this.owner.describe.Invoke((object)("toEqual"), new CompilerGenerated.IntCallable(this.owner.toEqualSpecs));
-            this.owner.describe.Invoke((object)("not"), new CompilerGenerated.IntCallable(this.owner.notSpecs));
-            this.owner.describe.Invoke((object)("toHavePosition"), new CompilerGenerated.VoidCallable(new PositionSpecs(this.owner, this.otherTransform, this.matchingObject, this.matchingTransform, this.otherObject, this.matchingPosition, this.otherPosition).Invoke));
-            this.owner.describe.Invoke((object)("toBeVisible"), new CompilerGenerated.VoidCallable(new VisibilitySpecs(this.shownRenderer, this.hiddenObject, this.shownEnabled, this.hiddenRenderer, this.hiddenEnabled, this.owner, this.shownObject).Invoke));
+            this.owner.describe.Invoke("toBeTruthy", new CompilerGenerated.IntCallable(this.owner.toBeTruthySpecs));
+            this.owner.describe.Invoke("toBeFalsy", new CompilerGenerated.IntCallable(this.owner.toBeFalsySpecs));
+            this.owner.describe.Invoke("toEqual", new CompilerGenerated.IntCallable(this.owner.toEqualSpecs));
+            this.owner.describe.Invoke("not", new CompilerGenerated.IntCallable(this.owner.notSpecs));
+            this.owner.describe.Invoke("toHavePosition", new CompilerGenerated.VoidCallable(new PositionSpecs(this.owner, this.otherTransform, this.matchingObject, this.matchingTransform, this.otherObject, this.matchingPosition, this.otherPosition).Invoke));
+            this.owner.describe.Invoke("toBeVisible", new CompilerGenerated.VoidCallable(new VisibilitySpecs(this.shownRenderer, this.hiddenObject, this.shownEnabled, this.hiddenRenderer, this.hiddenEnabled, this.owner, this.shownObject).Invoke));
         }
     }
     [System.Serializable]
@@ -597,9 +597,9 @@ public class specs : gunpowder
         }
         public void Invoke()
         {
-            this.owner.describe.Invoke((object)("selector"), new CompilerGenerated.VoidCallable(this.owner.selectorSpecs));
-            this.owner.describe.Invoke((object)("matchers"), new CompilerGenerated.VoidCallable(new MatcherSpecs(this.otherTransform, this.otherPosition, this.shownObject, this.otherObject, this.owner, this.hiddenRenderer, this.hiddenEnabled, this.matchingObject, this.shownRenderer, this.shownEnabled, this.hiddenObject, this.matchingPosition, this.matchingTransform).Invoke));
-            this.owner.describe.Invoke((object)("resetting the scene"), new CompilerGenerated.ObjectCallable(this.owner.resetSpecs));
+            this.owner.describe.Invoke("selector", new CompilerGenerated.VoidCallable(this.owner.selectorSpecs));
+            this.owner.describe.Invoke("matchers", new CompilerGenerated.VoidCallable(new MatcherSpecs(this.otherTransform, this.otherPosition, this.shownObject, this.otherObject, this.owner, this.hiddenRenderer, this.hiddenEnabled, this.matchingObject, this.shownRenderer, this.shownEnabled, this.hiddenObject, this.matchingPosition, this.matchingTransform).Invoke));
+            this.owner.describe.Invoke("resetting the scene", new CompilerGenerated.ObjectCallable(this.owner.resetSpecs));
         }
     }
 }
